@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using System.Net.Mail;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+namespace Seltevan
+{
+    public partial class Mailing : System.Web.UI.Page
+    {
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        protected void sendContact_Click(object sender, EventArgs e)
+        {
+            String errorString = "";
+
+
+            String name = proNameTxt.Text.Trim();
+            string email = proEmailTxt.Text.Trim();
+
+            if (name == "")
+            {
+                errorString += "<br /> -> Name cannot be empty";
+            }
+            if (email == "")
+            {
+                errorString += "<br /> -> Email cannot be empty.";
+            }
+            var isEmail = ValidateEmail.IsValidEmail(email);
+            if (!isEmail)
+            {
+                errorString += "<br /> -> Invalid Email format.";
+            }
+            try
+            {
+                MailMessage mail = new MailMessage();
+                mail.From = new MailAddress("support@shop.example");
+                mail.To.Add(new MailAddress(email));
+                mail.Subject = "Contact from -" + name;
+                mail.Body = string.Format("Dear {0}             <BR/>you are now a member<BR/> ", name);
+                mail.IsBodyHtml = true;
+
+                SmtpClient smtp = new SmtpClient("relay-hosting.secureserver.net");
+                
+
+                smtp.Port = int.Parse("25");
+                smtp.Send(mail);
+
+            }
+            catch
+            {
+
+            }
+            Response.Redirect("Default.aspx");
+        }
+
+    }
+}
