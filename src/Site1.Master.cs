@@ -15,7 +15,7 @@ namespace Seltevan
 
         protected void SearchBox_TextChanged(object sender, EventArgs e)
         {
-
+            Response.Redirect("~/Page1.aspx?q=" + Server.UrlEncode(((TextBox)sender).Text.Trim()));
         }
     }
 }
