@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Net.Mail;
 using System.Web;
@@ -44,10 +45,10 @@ namespace Seltevan
                 mail.Body = string.Format("Dear {0}             <BR/>you are now a member<BR/> ", name);
                 mail.IsBodyHtml = true;
 
-                SmtpClient smtp = new SmtpClient("relay-hosting.secureserver.net");
+                SmtpClient smtp = new SmtpClient(ConfigurationManager.AppSettings["SmtpHost"]);
                 
 
-                smtp.Port = int.Parse("25");
+                smtp.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"]);
                 smtp.Send(mail);
 
             }

@@ -72,6 +72,7 @@ namespace Seltevan
             productEdit.Discount = isDiscount ? Int32.Parse(proDiscountTxt.Text.Trim()) : 0;
 
             int categoryID = Int32.Parse(CategoryDropDownList.SelectedItem.Value);
+            productEdit.CategoryID = categoryID;
 
 
 

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Net;
 using System.Net.Mail;
@@ -62,11 +63,11 @@ namespace Seltevan
             mail.Body = string.Format("Dear {0}             <BR/> you recieved a contact us request here<BR/> {1}", name, message);
             mail.IsBodyHtml = true;
 
-            SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+            SmtpClient smtp = new SmtpClient(ConfigurationManager.AppSettings["SmtpHost"]);
             smtp.Credentials = new NetworkCredential
             ("SMTP_USERNAME", "SMTP_PASSWORD");
-            smtp.Port = int.Parse("587");
-            smtp.EnableSsl = Convert.ToBoolean("True");
+            smtp.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"]);
+            smtp.EnableSsl = Convert.ToBoolean(ConfigurationManager.AppSettings["SmtpEnableSsl"]);
             smtp.Send(mail);
 
 

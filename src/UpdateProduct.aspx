@@ -1,0 +1,16 @@
+<%@ Page Title="Update product" Language="C#" MasterPageFile="~/admin.Master" AutoEventWireup="true" CodeBehind="UpdateProduct.aspx.cs" Inherits="Seltevan.UpdateProduct" %>
+<asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h1>Update product</h1>
+    <div id="errorList" runat="server"></div>
+    <input type="hidden" id="hdfproductID" runat="server" />
+    <p>Name: <asp:TextBox ID="proNameTxt" runat="server" /></p>
+    <p>Description: <asp:TextBox ID="proDescriptionTxt" runat="server" /></p>
+    <p>Colour: <asp:TextBox ID="proColorTxt" runat="server" /></p>
+    <p>Size: <asp:TextBox ID="proSizeTxt" runat="server" /></p>
+    <p>Other features: <asp:TextBox ID="proOtherFeatureTxt" runat="server" /></p>
+    <p>Image: <asp:FileUpload ID="proImageTxt" runat="server" /></p>
+    <p>Price: <asp:TextBox ID="proPriceTxt" runat="server" /></p>
+    <p>Discount: <asp:TextBox ID="proDiscountTxt" runat="server" /></p>
+    <p>Category: <asp:DropDownList ID="CategoryDropDownList" runat="server" DataTextField="CategoryName" DataValueField="CategoryID" /></p>
+    <asp:Button ID="updateProduct" runat="server" Text="Update product" OnClick="updateProduct_Click" />
+</asp:Content>
