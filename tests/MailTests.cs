@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace Seltevan.Tests
+{
+    public class MailTests
+    {
+        const string F = Visitor.Form;
+
+        // The log of the mail relay that ./shop starts.
+        static string Relay()
+        {
+            return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.run/mail.log"));
+        }
+
+        static Visitor Contact(string name, string email, string subject, string message)
+        {
+            return new Visitor().Post("contact.aspx", F + "proNameTxt", name, F + "proEmailTxt", email, F + "proSubjectTxt", subject,
+                F + "proMessageTxt", message, F + "sendContact", "Send");
+        }
+
+        [Fact]
+        public void ContactMessageReachesTheRelay()
+        {
+            var name = Shop.Unique("Bob");
+            Contact(name, "bob@example.com", "Sizes", "Do you have the shirt in XL? " + name);
+            Assert.Contains("Subject: Contact from -" + name, Relay());
+            Assert.Contains("To: owner@shop.example", Relay());
+            Assert.Contains("Do you have the shirt in XL? " + name, Relay());
+        }
+
+        [Fact]
+        public void ContactWithoutSubjectOrWithBadEmailSendsNothing()
+        {
+            var name = Shop.Unique("Bob");
+            var errors = Contact(name, "bob@", "", "Hello").Errors;
+            Assert.Contains("Invalid Email format.", errors);
+            Assert.Contains("Subject cannot be empty.", errors);
+            Assert.DoesNotContain(name, Relay());
+        }
+
+        [Fact]
+        public void JoiningTheMailingListSendsTheWelcome()
+        {
+            var email = Shop.Unique("m") + "@example.com";
+            var visitor = new Visitor().Post("Mailing.aspx", F + "proNameTxt", "Cat", F + "proEmailTxt", email, F + "sendContact", "Join");
+            Assert.Equal("/Default.aspx", visitor.Location);
+            Assert.Contains("To: " + email, Relay());
+            Assert.Contains("you are now a member", Relay());
+        }
+    }
+}
