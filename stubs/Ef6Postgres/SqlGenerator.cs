@@ -124,7 +124,7 @@ namespace Ef6Postgres
 
         static string Quote(string name)
         {
-            return "\"" + name.Replace("\"", "\"\"") + "\"";
+            return "\"" + name + "\"";
         }
 
         static DbType DbTypeOf(TypeUsage type)
