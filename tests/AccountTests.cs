@@ -4,17 +4,14 @@ namespace Seltevan.Tests
 {
     public class AccountTests
     {
-        const string F = Visitor.Form;
-
         [Fact]
         public void RegisterThenLogInLandsOnTheHomePage()
         {
             var email = Shop.Unique("r") + "@example.com";
-            var visitor = new Visitor().Post("Registration.aspx", F + "userFNameTxt", "Ann", F + "userEmailTxt", email,
-                F + "passwordTxt", "pw", F + "rePasswordTxt", "pw", F + "registerButton", "Register");
+            var visitor = new Visitor().Register("Ann", email, "pw", "pw");
             Assert.Equal("/login.aspx", visitor.Location);
             Assert.Equal("user", Db.Scalar("SELECT \"type\" FROM \"Customers\" WHERE \"Email\" = @p0", email));
-            visitor.Post("login.aspx", F + "userNameTxt", email, F + "passwordTxt", "pw", F + "loginBtn", "Log in");
+            visitor.LogIn(email, "pw");
             Assert.Equal("/Default.aspx", visitor.Location);
         }
 
@@ -31,9 +28,7 @@ namespace Seltevan.Tests
             };
             foreach (var c in cases)
             {
-                var visitor = new Visitor().Post("Registration.aspx", F + "userFNameTxt", c[0], F + "userEmailTxt", c[1],
-                    F + "passwordTxt", c[2], F + "rePasswordTxt", c[3], F + "registerButton", "Register");
-                Assert.Contains(c[4], visitor.Errors);
+                Assert.Contains(c[4], new Visitor().Register(c[0], c[1], c[2], c[3]).Errors);
             }
             Assert.Equal(0, Db.Count("SELECT count(*) FROM \"Customers\" WHERE \"Email\" = @p0", fresh));
             Assert.Equal(1, Db.Count("SELECT count(*) FROM \"Customers\" WHERE \"Email\" = @p0", used));
@@ -43,7 +38,7 @@ namespace Seltevan.Tests
         public void WrongPasswordIsRefused()
         {
             var email = Shop.SignedIn().Email;
-            var visitor = new Visitor().Post("login.aspx", F + "userNameTxt", email, F + "passwordTxt", "wrong", F + "loginBtn", "Log in");
+            var visitor = new Visitor().LogIn(email, "wrong");
             Assert.Null(visitor.Location);
             Assert.Contains("Either user name or password are invalid", visitor.Errors);
         }
@@ -52,7 +47,7 @@ namespace Seltevan.Tests
         public void AdminLandsOnAddProduct()
         {
             var email = Shop.SignedIn("admin").Email;
-            var visitor = new Visitor().Post("login.aspx", F + "userNameTxt", email, F + "passwordTxt", "pw", F + "loginBtn", "Log in");
+            var visitor = new Visitor().LogIn(email, "pw");
             Assert.Equal("/addproduct.aspx", visitor.Location);
         }
 

@@ -60,6 +60,17 @@ namespace Seltevan.Tests
             return Send(new HttpRequestMessage(HttpMethod.Post, path) { Content = multipart });
         }
 
+        public Visitor Register(string firstName, string email, string password, string confirmPassword)
+        {
+            return Post("Registration.aspx", Form + "userFNameTxt", firstName, Form + "userEmailTxt", email,
+                Form + "passwordTxt", password, Form + "rePasswordTxt", confirmPassword, Form + "registerButton", "Register");
+        }
+
+        public Visitor LogIn(string email, string password)
+        {
+            return Post("login.aspx", Form + "userNameTxt", email, Form + "passwordTxt", password, Form + "loginBtn", "Log in");
+        }
+
         // The name of the first input whose name ends with id, after text on the page.
         public string InputAfter(string text, string id)
         {
@@ -92,11 +103,9 @@ namespace Seltevan.Tests
         public static Visitor SignedIn(string type = "user")
         {
             var visitor = new Visitor { Email = Unique("c") + "@example.com" };
-            visitor.Post("Registration.aspx", Visitor.Form + "userFNameTxt", "Ann", Visitor.Form + "userEmailTxt", visitor.Email,
-                Visitor.Form + "passwordTxt", "pw", Visitor.Form + "rePasswordTxt", "pw", Visitor.Form + "registerButton", "Register");
+            visitor.Register("Ann", visitor.Email, "pw", "pw");
             Db.Scalar("UPDATE \"Customers\" SET \"type\" = @p0 WHERE \"Email\" = @p1", type, visitor.Email);
-            visitor.Post("login.aspx", Visitor.Form + "userNameTxt", visitor.Email, Visitor.Form + "passwordTxt", "pw", Visitor.Form + "loginBtn", "Log in");
-            return visitor;
+            return visitor.LogIn(visitor.Email, "pw");
         }
 
         public static int AddProduct(string name, int category, string description = "", string color = "")
