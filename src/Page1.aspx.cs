@@ -17,8 +17,8 @@ namespace Seltevan
             if (!Page.IsPostBack)
             {
                 // Read the url parameter
-                int catId = Request.QueryString["cat"] == null ? 0 : int.Parse(Request.QueryString["cat"].ToString());//cat is category id
-                string search = Request.QueryString["q"] == null ? "" : (Request.QueryString["q"].ToString());
+                int catId = Request.QueryString["cat"] == null ? 0 : int.Parse(Request.QueryString["cat"]);//cat is category id
+                string search = Request.QueryString["q"] == null ? "" : Request.QueryString["q"];
                 if (search !="") {
                     LoadProductsSearchItem(search);
                 }
@@ -35,8 +35,8 @@ namespace Seltevan
 
         protected void addToCartID_Click(object sender, EventArgs e)
         {
-            Button btn = (Button)(sender);
-            int ID = (int.Parse(btn.CommandArgument.ToString()));
+            Button btn = (Button)sender;
+            int ID = int.Parse(btn.CommandArgument);
             ProDBEntities dbContext = new ProDBEntities();
             if (Session["UserID"] == null)
             {
@@ -55,7 +55,7 @@ namespace Seltevan
                     ProductID = product.ProductID,
                     Quantity = 1,
                     CreatedDate = DateTime.Now
-                    ,UserID = cus !=null? cus:null
+                    ,UserID = cus
                 };
                 dbContext.Carts.Add(c);
                 dbContext.SaveChanges();

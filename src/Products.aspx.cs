@@ -42,7 +42,7 @@ namespace Seltevan
             if (e.CommandName == "More")
             {
                 int productId = Convert.ToInt32(e.CommandArgument.ToString());
-                ScriptManager.RegisterStartupScript((Page)this, this.GetType(), "Message", "alert('" + productId + "');", true); 
+                ScriptManager.RegisterStartupScript(this, this.GetType(), "Message", "alert('" + productId + "');", true); 
             }
         }
 

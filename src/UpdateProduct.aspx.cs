@@ -15,7 +15,7 @@ namespace Seltevan
             {
                 if(Session["CurrentUser"] != null)
                 {
-                    int id = Request.QueryString["id"] == null ? 0 : int.Parse(Request.QueryString["id"].ToString());
+                    int id = Request.QueryString["id"] == null ? 0 : int.Parse(Request.QueryString["id"]);
 
                     if(id != 0)
                     {

@@ -19,8 +19,8 @@ namespace Seltevan
 
         protected void remvoeITem_Click(object sender, EventArgs e)
         {
-            Button btn = (Button)(sender);
-            int ID = (int.Parse(btn.CommandArgument.ToString()));
+            Button btn = (Button)sender;
+            int ID = int.Parse(btn.CommandArgument);
             ProDBEntities dbContext = new ProDBEntities();
             Cart cartItem = dbContext.Carts.Where(i => i.Id == ID).FirstOrDefault();
             if (cartItem != null)

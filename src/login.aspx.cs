@@ -12,7 +12,7 @@ namespace Seltevan
         {
             if (!IsPostBack)
             {
-                string param = Request.QueryString["param"] != null ? Request.QueryString["param"].ToString() : null;
+                string param = Request.QueryString["param"];
                 if (param !=null)
                 {
                     Session["CurrentUser"] = null;
