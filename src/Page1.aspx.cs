@@ -69,14 +69,12 @@ namespace Seltevan
 
         protected void LoadProducts(int cat)
         {
-            int categoryid = 0;
             ProDBEntities dbContext = new ProDBEntities();
             List<Product> ProductList = new List<Product>();
             if (cat != 0)
             {
-                categoryid = cat;
-                PageTitle.InnerText = dbContext.Categories.Where(i => i.CategoryID == categoryid).FirstOrDefault().CategoryName;
-                ProductList = dbContext.Products.Where(i => i.CategoryID == categoryid).ToList();
+                PageTitle.InnerText = dbContext.Categories.Where(i => i.CategoryID == cat).FirstOrDefault().CategoryName;
+                ProductList = dbContext.Products.Where(i => i.CategoryID == cat).ToList();
                 //to show the products in repeater
                 RepDetails.DataSource = ProductList;
                 RepDetails.DataBind();

@@ -40,9 +40,7 @@ namespace Seltevan
                 Error += "<br /> -> Password cannot be empty";
             }
 
-            var comR = password.CompareTo(confirmPassword);
-
-            if (comR != 0)
+            if (password.CompareTo(confirmPassword) != 0)
             {
                 Error += "<br /> -> Password and confirm password cannot be empty";
             }

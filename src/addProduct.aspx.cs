@@ -114,7 +114,7 @@ namespace Seltevan
                 // Redirect the page to Products.aspx
                 Response.Redirect("Products.aspx");
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 
             }

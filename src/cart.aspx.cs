@@ -49,7 +49,6 @@ namespace Seltevan
         protected void checkoutBtn_Click(object sender, EventArgs e)
         {
             var cus = Session["CurrentUser"] as Customer;
-            ProDBEntities dbContext = new ProDBEntities();
             if (cus == null)
             {
                 Response.Redirect("login.aspx");

@@ -20,8 +20,6 @@ namespace Seltevan
         {
             String errorString = "";
 
-            ProDBEntities dbContext = new ProDBEntities();
-
             String name = proNameTxt.Text.Trim();
             string email = proEmailTxt.Text.Trim();
             string subject = proSubjectTxt.Text.Trim();
