@@ -22,7 +22,7 @@ namespace Seltevan
             var password = passwordTxt.Value.Trim();
             var confirmPassword = rePasswordTxt.Value.Trim();
            
-            ProDBEntities proDBX = new ProDBEntities();
+            ProDBEntities dbContext = new ProDBEntities();
             
             String Error = "";
             if (email == "")
@@ -45,8 +45,8 @@ namespace Seltevan
                 Error += "<br /> -> Password and confirm password cannot be empty";
             }
 
-            var users = proDBX.Customers.Where(i => i.Email == email).FirstOrDefault();
-            if (users != null)
+            var existingCustomer = dbContext.Customers.Where(i => i.Email == email).FirstOrDefault();
+            if (existingCustomer != null)
             {
                 Error += "<br /> -> Email already exist.";
             }
@@ -69,8 +69,8 @@ namespace Seltevan
                 type = "user"
             };
 
-            proDBX.Customers.Add(newuser);
-            proDBX.SaveChanges();
+            dbContext.Customers.Add(newuser);
+            dbContext.SaveChanges();
             Response.Redirect("~/login.aspx");
           
         }

@@ -43,11 +43,11 @@ namespace Seltevan
             {
                 //Save file 
                 string uploadDir = Path.GetFullPath(Server.MapPath("~/Upload"));
-                string _path = Path.GetFullPath(Path.Combine(uploadDir, Path.GetFileName(proImageTxt.FileName)));
+                string imagePath = Path.GetFullPath(Path.Combine(uploadDir, Path.GetFileName(proImageTxt.FileName)));
                 string uploadPrefix = uploadDir.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-                if (imageFile != "" && _path.StartsWith(uploadPrefix, StringComparison.OrdinalIgnoreCase))
+                if (imageFile != "" && imagePath.StartsWith(uploadPrefix, StringComparison.OrdinalIgnoreCase))
                 {
-                    proImageTxt.SaveAs(_path);
+                    proImageTxt.SaveAs(imagePath);
                 }
                 else
                 {

@@ -108,13 +108,13 @@ namespace Seltevan
                     //10. Save order items to Order Item table
                     foreach (Cart item in cartItems)
                     {
-                        OrderItem or = new OrderItem()
+                        OrderItem orderItem = new OrderItem()
                         {
                             OrderID = currentOrder.OrderID,
                             ProductID = item.ProductID,
                             Quanitity = item.Quantity
                         };
-                        dbContext.OrderItems.Add(or);
+                        dbContext.OrderItems.Add(orderItem);
                         dbContext.SaveChanges();
                         // 11. Delete the cart item
                         dbContext.Carts.Remove(item);
