@@ -15,7 +15,7 @@ namespace Seltevan
             {
                 this.BindGridView();
             }
-            if (Session["CurrentUser"] == null)
+            if (Session["CurrentUser"] == null || ((Customer)Session["CurrentUser"]).type != "admin")
             {
                 Response.Redirect("~/login.aspx");
             }

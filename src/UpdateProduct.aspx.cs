@@ -11,20 +11,18 @@ namespace Seltevan
     {
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (Session["CurrentUser"] == null || ((Customer)Session["CurrentUser"]).type != "admin")
+            {
+                Response.Redirect("~/login.aspx");
+            }
             if (!IsPostBack)
             {
-                if(Session["CurrentUser"] != null)
-                {
-                    int id = Request.QueryString["id"] == null ? 0 : int.Parse(Request.QueryString["id"]);
+                int id;
+                int.TryParse(Request.QueryString["id"], out id);
 
-                    if(id != 0)
-                    {
-                        GetProductByID(id);
-                    }
-                }
-                else
+                if(id != 0)
                 {
-                    Response.Redirect("~/login.aspx");
+                    GetProductByID(id);
                 }
                 GetCategoriesID();
 

@@ -12,7 +12,7 @@ namespace Seltevan
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Session["CurrentUser"] == null)
+            if (Session["CurrentUser"] == null || ((Customer)Session["CurrentUser"]).type != "admin")
             {
                 Response.Redirect("~/login.aspx");
             }
@@ -45,7 +45,8 @@ namespace Seltevan
                 string uploadDir = Path.GetFullPath(Server.MapPath("~/Upload"));
                 string imagePath = Path.GetFullPath(Path.Combine(uploadDir, Path.GetFileName(proImageTxt.FileName)));
                 string uploadPrefix = uploadDir.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-                if (imageFile != "" && imagePath.StartsWith(uploadPrefix, StringComparison.OrdinalIgnoreCase))
+                if (imageFile != "" && imagePath.StartsWith(uploadPrefix, StringComparison.OrdinalIgnoreCase)
+                    && MimeMapping.GetMimeMapping(imageFile).StartsWith("image/", StringComparison.OrdinalIgnoreCase))
                 {
                     proImageTxt.SaveAs(imagePath);
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -33,12 +34,15 @@ namespace Seltevan.Tests
         }
 
         [Fact]
-        public void AddingWithoutImageOrWithTextPriceSavesNothing()
+        public void AddingWithoutAnImageFileOrWithTextPriceSavesNothing()
         {
             var name = Shop.Unique("hat");
             admin.Post("addProduct.aspx", F + "submitBtn", "Save", F + "proNameTxt", name, F + "proPriceTxt", "cheap", F + "CategoryDropDownList", "3");
             Assert.Contains("Image is required", admin.Errors);
             Assert.Contains("Price must be numeric.", admin.Errors);
+            admin.Post("addProduct.aspx", ProductForm("submitBtn", name, "15", "3", name + ".aspx"));
+            Assert.Contains("Invalid image file name", admin.Errors);
+            Assert.Equal(HttpStatusCode.NotFound, admin.Get("Upload/" + name + ".aspx").Status);
             Assert.Equal(0, Db.Count("SELECT count(*) FROM \"Products\" WHERE \"Name\" = @p0", name));
         }
 
@@ -50,6 +54,20 @@ namespace Seltevan.Tests
             admin.Post("UpdateProduct.aspx?id=" + id, ProductForm("updateProduct", name, "42", "2", name + ".png"));
             Assert.Equal("/Products.aspx", admin.Location);
             Assert.Equal(name + " 42 2", Db.Scalar("SELECT concat_ws(' ', \"Name\", \"Price\", \"CategoryID\") FROM \"Products\" WHERE \"ProductID\" = @p0", id));
+        }
+
+        [Fact]
+        public void UpdatePostedAfterLogOffChangesNothing()
+        {
+            var name = Shop.Unique("kept");
+            var page = "UpdateProduct.aspx?id=" + Shop.AddProduct(name, 1);
+            var form = admin.Get(page).Body;
+            var state = new[] { "__VIEWSTATE", "__EVENTVALIDATION", F + "hdfproductID" }
+                .SelectMany(field => new[] { field, Regex.Match(form, "name=\"" + Regex.Escape(field) + "\"[^>]*value=\"([^\"]*)\"").Groups[1].Value });
+            admin.Get("login.aspx?param=logoff");
+            admin.Post(page, state.Concat(ProductForm("updateProduct", "changed", "1", "2", "x.png")).ToArray());
+            Assert.Equal("/login.aspx", admin.Location);
+            Assert.Equal(1, Db.Count("SELECT count(*) FROM \"Products\" WHERE \"Name\" = @p0", name));
         }
 
         [Fact]
@@ -69,10 +87,14 @@ namespace Seltevan.Tests
         }
 
         [Fact]
-        public void SignedOutAdminPagesGoToLogin()
+        public void AdminPagesSendSignedOutVisitorsAndCustomersToLogin()
         {
+            var customer = Shop.SignedIn();
             foreach (var page in new[] { "addProduct.aspx", "Products.aspx", "UpdateProduct.aspx?id=1" })
+            {
                 Assert.Equal("/login.aspx", new Visitor().Get(page).Location);
+                Assert.Equal("/login.aspx", customer.Get(page).Location);
+            }
         }
     }
 }
