@@ -63,7 +63,7 @@ namespace Seltevan
                 FirstName = firstName,
                 LastName = lastName,
                 Email = email,
-                Password = password,
+                Password = PasswordHash.Hash(password),
                 Phone = phone,
                 AddressLine1 = addressLine,
                 type = "user"

@@ -44,8 +44,8 @@ namespace Seltevan
                 errorString += "<br /> -> Password cannot be empty";
             }
             
-            Customer customer = dbContext.Customers.Where(i => i.Email== email
-                                    && i.Password.Equals(password)).FirstOrDefault();
+            Customer customer = dbContext.Customers.Where(i => i.Email== email).ToList()
+                                    .Where(i => PasswordHash.Verify(password, i.Password)).FirstOrDefault();
             if (customer == null){
                 errorString += "<br /> -> Either user name or password are invalid";
             }

@@ -11,6 +11,7 @@ namespace Seltevan.Tests
             var visitor = new Visitor().Register("Ann", email, "pw", "pw");
             Assert.Equal("/login.aspx", visitor.Location);
             Assert.Equal("user", Db.Scalar("SELECT \"type\" FROM \"Customers\" WHERE \"Email\" = @p0", email));
+            Assert.NotEqual("pw", Db.Scalar("SELECT \"Password\" FROM \"Customers\" WHERE \"Email\" = @p0", email));
             visitor.LogIn(email, "pw");
             Assert.Equal("/Default.aspx", visitor.Location);
         }
