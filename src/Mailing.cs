@@ -36,13 +36,18 @@ namespace Seltevan
             {
                 errorString += "<br /> -> Invalid Email format.";
             }
+            if (errorString.Length > 0)
+            {
+                errorList.InnerHtml = errorString;
+                return;
+            }
             try
             {
                 MailMessage mail = new MailMessage();
                 mail.From = new MailAddress("support@shop.example");
                 mail.To.Add(new MailAddress(email));
                 mail.Subject = "Contact from -" + name;
-                mail.Body = string.Format("Dear {0}             <BR/>you are now a member<BR/> ", name);
+                mail.Body = string.Format("Dear {0}             <BR/>you are now a member<BR/> ", HttpUtility.HtmlEncode(name));
                 mail.IsBodyHtml = true;
 
                 SmtpClient smtp = new SmtpClient(ConfigurationManager.AppSettings["SmtpHost"]);
@@ -50,11 +55,14 @@ namespace Seltevan
 
                 smtp.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"]);
                 smtp.Send(mail);
+                mail.Dispose();
+                smtp.Dispose();
 
             }
             catch
             {
-
+                errorList.InnerHtml = "<br /> -> Mail could not be sent.";
+                return;
             }
             Response.Redirect("Default.aspx");
         }

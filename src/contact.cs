@@ -58,7 +58,7 @@ namespace Seltevan
             mail.From = new MailAddress(email);
             mail.To.Add(new MailAddress("owner@shop.example"));
             mail.Subject = "Contact from -" + name;
-            mail.Body = string.Format("Dear {0}             <BR/> you recieved a contact us request here<BR/> {1}", name, message);
+            mail.Body = string.Format("Dear {0}             <BR/> you recieved a contact us request here<BR/> {1}", HttpUtility.HtmlEncode(name), HttpUtility.HtmlEncode(message));
             mail.IsBodyHtml = true;
 
             SmtpClient smtp = new SmtpClient(ConfigurationManager.AppSettings["SmtpHost"]);
@@ -67,6 +67,8 @@ namespace Seltevan
             smtp.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"]);
             smtp.EnableSsl = Convert.ToBoolean(ConfigurationManager.AppSettings["SmtpEnableSsl"]);
             smtp.Send(mail);
+            mail.Dispose();
+            smtp.Dispose();
 
 
 

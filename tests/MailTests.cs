@@ -24,29 +24,35 @@ namespace Seltevan.Tests
         public void ContactMessageReachesTheRelay()
         {
             var name = Shop.Unique("Bob");
-            Contact(name, "bob@example.com", "Sizes", "Do you have the shirt in XL? " + name);
+            Contact(name, "bob@example.com", "Sizes", "Do you have the shirt in XL & XXL? " + name);
             Assert.Contains("Subject: Contact from -" + name, Relay());
             Assert.Contains("To: owner@shop.example", Relay());
-            Assert.Contains("Do you have the shirt in XL? " + name, Relay());
+            Assert.Contains("Do you have the shirt in XL &amp; XXL? " + name, Relay());
         }
 
         [Fact]
-        public void ContactWithoutSubjectOrWithBadEmailSendsNothing()
+        public void ContactOrMailingListWithMissingFieldsOrBadEmailSendsNothing()
         {
             var name = Shop.Unique("Bob");
             var errors = Contact(name, "bob@", "", "Hello").Errors;
             Assert.Contains("Invalid Email format.", errors);
             Assert.Contains("Subject cannot be empty.", errors);
             Assert.DoesNotContain(name, Relay());
+            var email = Shop.Unique("m") + "@example.com";
+            var visitor = new Visitor().Post("Mailing.aspx", F + "proNameTxt", "", F + "proEmailTxt", email, F + "sendContact", "Join");
+            Assert.Null(visitor.Location);
+            Assert.Contains("Name cannot be empty", visitor.Errors);
+            Assert.DoesNotContain(email, Relay());
         }
 
         [Fact]
         public void JoiningTheMailingListSendsTheWelcome()
         {
             var email = Shop.Unique("m") + "@example.com";
-            var visitor = new Visitor().Post("Mailing.aspx", F + "proNameTxt", "Cat", F + "proEmailTxt", email, F + "sendContact", "Join");
+            var visitor = new Visitor().Post("Mailing.aspx", F + "proNameTxt", "Cat & Co", F + "proEmailTxt", email, F + "sendContact", "Join");
             Assert.Equal("/Default.aspx", visitor.Location);
             Assert.Contains("To: " + email, Relay());
+            Assert.Contains("Dear Cat &amp; Co", Relay());
             Assert.Contains("you are now a member", Relay());
         }
     }
