@@ -17,7 +17,8 @@ namespace Seltevan
             if (!Page.IsPostBack)
             {
                 // Read the url parameter
-                int catId = Request.QueryString["cat"] == null ? 0 : int.Parse(Request.QueryString["cat"]);//cat is category id
+                int catId;
+                int.TryParse(Request.QueryString["cat"], out catId);//cat is category id
                 string search = Request.QueryString["q"] == null ? "" : Request.QueryString["q"];
                 if (search !="") {
                     LoadProductsSearchItem(search);
@@ -44,6 +45,10 @@ namespace Seltevan
             }
             var cus = Session["UserID"] as string;
             Product product = dbContext.Products.Where(i => i.ProductID == ID).FirstOrDefault();
+            if (product == null)
+            {
+                return;
+            }
 
             // Save the cart item in the database Cart Table
             Cart cartItem = dbContext.Carts.Where(i => i.ProductID == product.ProductID && i.UserID==cus).FirstOrDefault();            
@@ -73,7 +78,7 @@ namespace Seltevan
             List<Product> ProductList = new List<Product>();
             if (cat != 0)
             {
-                PageTitle.InnerText = dbContext.Categories.Where(i => i.CategoryID == cat).FirstOrDefault().CategoryName;
+                PageTitle.InnerText = dbContext.Categories.Where(i => i.CategoryID == cat).FirstOrDefault()?.CategoryName;
                 ProductList = dbContext.Products.Where(i => i.CategoryID == cat).ToList();
                 //to show the products in repeater
                 RepDetails.DataSource = ProductList;

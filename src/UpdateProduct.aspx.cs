@@ -31,10 +31,15 @@ namespace Seltevan
 
         protected void updateProduct_Click(object sender, EventArgs e)
         {
-            int pID = int.Parse(hdfproductID.Value);
+            int pID = hdfproductID.Value == "" ? 0 : int.Parse(hdfproductID.Value);
 
             var proDBEntities = new ProDBEntities();
             var productEdit = proDBEntities.Products.Where(i => i.ProductID == pID).FirstOrDefault();
+            if (productEdit == null)
+            {
+                errorList.InnerHtml = "<br /> -> Product not found";
+                return;
+            }
 
             int intPrice = 0;
             int intDiscount = 0;
@@ -96,6 +101,7 @@ namespace Seltevan
             }
             catch(Exception)
             {
+                errorList.InnerHtml = "<br /> -> Product could not be saved";
             }
         }
 
@@ -103,6 +109,10 @@ namespace Seltevan
         {
             var proDBEntities = new ProDBEntities();
             var productEdit = proDBEntities.Products.Where(i => i.ProductID == id).FirstOrDefault();
+            if (productEdit == null)
+            {
+                return;
+            }
             hdfproductID.Value = productEdit.ProductID.ToString();
             proNameTxt.Text = productEdit.Name;
             proDescriptionTxt.Text = productEdit.Description;

@@ -117,7 +117,7 @@ namespace Seltevan
             }
             catch (Exception)
             {
-                
+                errorList.InnerHtml = "<br /> -> Product could not be saved";
             }
             
         }
